@@ -53,13 +53,14 @@ namespace Lanreno.App
             this.UpdateFilter();
 
             // Element 0 is the executable path. Only the first argument after it is opened, and
-            // any further ones are ignored.
+            // any further ones are ignored. A relative path is made full, so the set's folder is
+            // known and the recent list keeps a path that works from anywhere.
             string[] args = Environment.GetCommandLineArgs();
             if (args.Length > 1)
             {
                 try
                 {
-                    this.documentManager.Open(args[1]);
+                    this.documentManager.Open(Path.GetFullPath(args[1]));
                 }
                 catch
                 {
