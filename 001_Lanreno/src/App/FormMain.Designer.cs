@@ -306,6 +306,7 @@ namespace Lanreno.App
             this.contextRemoveLanguageToolStripMenuItem});
             this.contextMenuStripLanguage.Name = "contextMenuStripLanguage";
             resources.ApplyResources(this.contextMenuStripLanguage, "contextMenuStripLanguage");
+            this.contextMenuStripLanguage.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStripLanguage_Opening);
             // 
             // contextAddLanguageToolStripMenuItem
             // 

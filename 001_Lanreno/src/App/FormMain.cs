@@ -749,6 +749,15 @@ namespace Lanreno.App
             }
         }
 
+        private void contextMenuStripLanguage_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            // Mono opens the drop-down list of a right-clicked combo, which swallows the menu's
+            // clicks, and leaves the combo unfocused, while RemoveLanguage reads the focus.
+            ComboBox comboBox = (ComboBox)this.contextMenuStripLanguage.SourceControl;
+            comboBox.DroppedDown = false;
+            comboBox.Focus();
+        }
+
         private void contextAddLanguageToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.AddLanguage();
