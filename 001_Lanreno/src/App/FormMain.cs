@@ -318,6 +318,8 @@ namespace Lanreno.App
         /// <summary>DataSetを現在のモデルの状態に同期させる</summary>
         private void UpdateDataSet()
         {
+            // A cell edit in progress is dropped, or Mono leaves its editor over the new rows.
+            this.dataGridViewMain.CancelEdit();
             // The table is cleared first, so rows from a previous document never mix with the new
             // one.
             this.dataSet.DataTableMain.Clear();
