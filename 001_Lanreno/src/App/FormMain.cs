@@ -594,6 +594,9 @@ namespace Lanreno.App
             {
                 Settings.Default.Reload();
             }
+            // Reload and the dialog both replace the settings' list, so the manager takes the
+            // current one and later opens add to what the menu shows and what is saved.
+            this.documentManager.RecentPathList = Settings.Default.RecentPaths;
             // The recent list is rebuilt in every case, because the options dialog may have
             // changed it.
             this.SetRecentPathMenuItem();
@@ -637,6 +640,9 @@ namespace Lanreno.App
 
         private void documentManager_RecentPathListChanged(object sender, EventArgs e)
         {
+            // The list changes in place; assigning it marks the setting changed, which Mono needs
+            // before it saves a collection.
+            Settings.Default.RecentPaths = this.documentManager.RecentPathList;
             this.SetRecentPathMenuItem();
         }
 
