@@ -5,6 +5,10 @@ namespace Lanreno.App {
 		[DefaultProperty("Value")]
 		[DefaultBindingProperty("Value")]
 		public class IntUpDown : NumericUpDown {
+				public IntUpDown() {
+						InitializeComponent();
+				}
+
 				[Description("整数値のアップダウン コントロールにおける現在の値です。")]
 				[DefaultValue((int)0)]
 				public new int Value {
