@@ -65,7 +65,6 @@ namespace Lanreno.Tests
         public static FormMain CreateFormMain()
         {
             // Each form starts as at a first start, with every setting at its unassigned default.
-            Settings.Default.Reload();
             foreach (SettingsProperty property in Settings.Default.Properties)
             {
                 Settings.Default.PropertyValues.Remove(property.Name);
