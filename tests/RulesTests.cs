@@ -16,8 +16,11 @@ namespace Lanreno.Tests
         {
             using (ResxSet set = new ResxSet())
             {
+                // Another resource whose name starts with the set's name is not a translation.
+                File.Copy(set.PathOf("Sample.ja.resx"), set.PathOf("Sample.Other.resx"));
                 XmlResource resource = new XmlResource();
                 resource.Load(set.PathOf("Sample.de.resx"));
+                Assert.Equal("A", resource.DataLanguageMap[""]["a.Text"]);
                 Assert.Equal(new[] { "", "de", "ja" }, resource.DataLanguageMap.Keys);
                 Assert.Equal("A-ja", resource.DataLanguageMap["ja"]["a.Text"]);
                 Assert.Equal("application/x-microsoft.net.object.bytearray.base64", resource.AttributeMap["bin"]["mimetype"]);
@@ -35,9 +38,11 @@ namespace Lanreno.Tests
                 resource.DataLanguageMap.Remove("ja");
                 resource.DataLanguageMap["de"]["a.Text"] = null;
                 resource.DataLanguageMap[""]["b.Text"] = "";
+                File.Copy(set.PathOf("Sample.de.resx"), set.PathOf("Sample.Other.resx"));
                 resource.Save(set.DefaultPath);
 
                 Assert.False(File.Exists(set.PathOf("Sample.ja.resx")));
+                Assert.True(File.Exists(set.PathOf("Sample.Other.resx")));
                 string translation = File.ReadAllText(set.PathOf("Sample.de.resx"));
                 Assert.DoesNotContain("a.Text", translation);
                 Assert.DoesNotContain("$this.Localizable", translation);

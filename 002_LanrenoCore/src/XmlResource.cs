@@ -73,7 +73,7 @@ namespace Lanreno.Core
             foreach (string resxFile in Directory.GetFiles(resourceDir, string.Format("{0}.*.resx", resource)))
             {
                 string curResFile = Path.GetFileName(resxFile);
-                if (s_localResourceFileRegex.IsMatch(curResFile))
+                if (s_localResourceFileRegex.IsMatch(curResFile) && string.Equals(s_localResourceFileRegex.Match(curResFile).Groups[1].Value, resource, System.StringComparison.OrdinalIgnoreCase))
                 {
                     XmlDocument xmlDocument = new XmlDocument();
                     xmlDocument.Load(resxFile);
@@ -115,7 +115,8 @@ namespace Lanreno.Core
             // leaves no file behind after the save.
             foreach (string resxFile in Directory.GetFiles(resourceDir, string.Format("{0}.*.resx", resource)))
             {
-                if (s_localResourceFileRegex.IsMatch(resxFile))
+                string curResFile = Path.GetFileName(resxFile);
+                if (s_localResourceFileRegex.IsMatch(curResFile) && string.Equals(s_localResourceFileRegex.Match(curResFile).Groups[1].Value, resource, System.StringComparison.OrdinalIgnoreCase))
                 {
                     File.Delete(resxFile);
                 }
