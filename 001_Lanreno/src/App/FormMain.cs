@@ -588,11 +588,12 @@ namespace Lanreno.App
             // Settings are saved before the dialog opens, so Reload on cancel reverts them to this
             // point and discards the dialog's changes.
             Settings.Default.Save();
-            FormOption dlgOption = new FormOption();
-
-            if (dlgOption.ShowDialog() != DialogResult.OK)
+            using (FormOption dlgOption = new FormOption())
             {
-                Settings.Default.Reload();
+                if (dlgOption.ShowDialog() != DialogResult.OK)
+                {
+                    Settings.Default.Reload();
+                }
             }
             // Reload and the dialog both replace the settings' list, so the manager takes the
             // current one and later opens add to what the menu shows and what is saved.
