@@ -73,11 +73,12 @@ namespace Lanreno.Core
             foreach (string resxFile in Directory.GetFiles(resourceDir, string.Format("{0}.*.resx", resource)))
             {
                 string curResFile = Path.GetFileName(resxFile);
-                if (s_localResourceFileRegex.IsMatch(curResFile) && string.Equals(s_localResourceFileRegex.Match(curResFile).Groups[1].Value, resource, System.StringComparison.OrdinalIgnoreCase))
+                Match curMatch = s_localResourceFileRegex.Match(curResFile);
+                if (curMatch.Success && string.Equals(curMatch.Groups[1].Value, resource, System.StringComparison.OrdinalIgnoreCase))
                 {
                     XmlDocument xmlDocument = new XmlDocument();
                     xmlDocument.Load(resxFile);
-                    string dataLanguage = s_localResourceFileRegex.Match(curResFile).Groups[2].Value;
+                    string dataLanguage = curMatch.Groups[2].Value;
                     SortedDictionary<string, string> dataLanguageMap = new SortedDictionary<string, string>();
                     DataLanguageMap[dataLanguage] = dataLanguageMap;
                     foreach (XmlElement node in xmlDocument.SelectNodes("root/data"))
@@ -115,8 +116,8 @@ namespace Lanreno.Core
             // leaves no file behind after the save.
             foreach (string resxFile in Directory.GetFiles(resourceDir, string.Format("{0}.*.resx", resource)))
             {
-                string curResFile = Path.GetFileName(resxFile);
-                if (s_localResourceFileRegex.IsMatch(curResFile) && string.Equals(s_localResourceFileRegex.Match(curResFile).Groups[1].Value, resource, System.StringComparison.OrdinalIgnoreCase))
+                Match curMatch = s_localResourceFileRegex.Match(Path.GetFileName(resxFile));
+                if (curMatch.Success && string.Equals(curMatch.Groups[1].Value, resource, System.StringComparison.OrdinalIgnoreCase))
                 {
                     File.Delete(resxFile);
                 }
