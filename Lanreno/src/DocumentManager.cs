@@ -226,7 +226,7 @@ namespace Lanreno {
 				/// recent list.
 				/// </summary>
 				public class FileEventArgs : EventArgs {
-						public FileEventArgs() : this((string)null) { }
+						public FileEventArgs() : this(null) { }
 						public FileEventArgs(string path) {
 								Path = path;
 						}

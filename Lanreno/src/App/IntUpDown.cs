@@ -10,7 +10,7 @@ namespace Lanreno.App {
 				}
 
 				[Description("整数値のアップダウン コントロールにおける現在の値です。")]
-				[DefaultValue((int)0)]
+				[DefaultValue(0)]
 				public new int Value {
 						get {
 								// The cast assumes the value fits in int and has no fractional
@@ -34,7 +34,7 @@ namespace Lanreno.App {
 				}
 
 				[Description("整数値のアップダウン コントロールの最小値を示します。")]
-				[DefaultValue((int)0)]
+				[DefaultValue(0)]
 				public new int Minimum {
 						get {
 								return (int)base.Minimum;
