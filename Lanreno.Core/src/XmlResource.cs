@@ -123,13 +123,13 @@ namespace Lanreno.Core
                 }
             }
 
-            foreach (var globalPair in DataLanguageMap)
+            foreach (var languagePair in DataLanguageMap)
             {
                 // Each output file starts from a fresh clone of the template, so entries added for
                 // one language never carry into the next.
                 var xmlDocument = (XmlDocument)m_xmlDocument.Clone();
                 XmlElement root = xmlDocument.DocumentElement;
-                if (!string.IsNullOrEmpty(globalPair.Key))
+                if (!string.IsNullOrEmpty(languagePair.Key))
                 {
                     // Translation files drop the "$this.Localizable" metadata, so it stays only in
                     // the default file.
@@ -141,11 +141,11 @@ namespace Lanreno.Core
                         }
                     }
                 }
-                foreach (var pair in globalPair.Value)
+                foreach (var pair in languagePair.Value)
                 {
                     // The default file keeps every entry, even empty ones. Translations skip empty
                     // values, so those keys fall back to the default text.
-                    if (string.IsNullOrEmpty(globalPair.Key) || !string.IsNullOrEmpty(pair.Value))
+                    if (string.IsNullOrEmpty(languagePair.Key) || !string.IsNullOrEmpty(pair.Value))
                     {
                         XmlElement dataNode = xmlDocument.CreateElement("data");
                         root.AppendChild(dataNode);
@@ -162,16 +162,16 @@ namespace Lanreno.Core
                         }
                     }
                 }
-                string path1;
-                if (string.IsNullOrEmpty(globalPair.Key))
+                string languageFilePath;
+                if (string.IsNullOrEmpty(languagePair.Key))
                 {
-                    path1 = Path.Combine(resourceDir, string.Format("{0}.resx", resource));
+                    languageFilePath = Path.Combine(resourceDir, string.Format("{0}.resx", resource));
                 }
                 else
                 {
-                    path1 = Path.Combine(resourceDir, string.Format("{0}.{1}.resx", resource, globalPair.Key));
+                    languageFilePath = Path.Combine(resourceDir, string.Format("{0}.{1}.resx", resource, languagePair.Key));
                 }
-                xmlDocument.Save(path1);
+                xmlDocument.Save(languageFilePath);
             }
         }
     }

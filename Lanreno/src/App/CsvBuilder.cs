@@ -28,24 +28,24 @@ namespace Lanreno.App {
 										}
 
 										if (!string.IsNullOrEmpty(value)) {
-												string optimized = value;
+												string escaped = value;
 												// Doubling inner quotes happens before the quoting
 												// test, so any value holding a quote is always
 												// wrapped, e.g. a"b becomes "a""b".
 												if (value.Contains("\"")) {
-														optimized = value.Replace("\"", "\"\"");
+														escaped = value.Replace("\"", "\"\"");
 												}
 												// With removeNewline, each CRLF becomes one space
 												// rather than two.
 												if (removeNewline) {
-														optimized = optimized.Replace("\r\n", " ").Replace("\r", " ").Replace("\n", " ");
+														escaped = escaped.Replace("\r\n", " ").Replace("\r", " ").Replace("\n", " ");
 												}
-												if (optimized.Contains("\"") || optimized.Contains(separator) || optimized.Contains("\r") || optimized.Contains("\n")) {
+												if (escaped.Contains("\"") || escaped.Contains(separator) || escaped.Contains("\r") || escaped.Contains("\n")) {
 														sb.Append("\"");
-														sb.Append(optimized);
+														sb.Append(escaped);
 														sb.Append("\"");
 												} else {
-														sb.Append(optimized);
+														sb.Append(escaped);
 												}
 										}
 								}

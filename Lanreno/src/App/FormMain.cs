@@ -184,33 +184,33 @@ namespace Lanreno.App
 
             // Clipboard records are tiled over the selection and wrap around when exhausted. A
             // 2-row clipboard pasted into 5 selected rows fills them with records 0, 1, 0, 1, 0.
-            int i_ = 0;
+            int recordIndex = 0;
             foreach (int i in rowIndexList)
             {
-                string[] record = records[i_];
-                int j_ = 0;
+                string[] record = records[recordIndex];
+                int fieldIndex = 0;
                 foreach (int j in columnIndexList)
                 {
                     DataGridViewCell cell = this.dataGridViewMain[j, i];
                     if (!cell.ReadOnly)
                     {
-                        if (j_ < record.Length)
+                        if (fieldIndex < record.Length)
                         {
-                            cell.Value = record[j_];
+                            cell.Value = record[fieldIndex];
                         }
                     }
-                    j_++;
+                    fieldIndex++;
                     // Wrapping uses the widest record's length, so a shorter record leaves its
                     // missing columns unchanged and does not repeat its own fields sooner.
-                    if (j_ >= columnCount)
+                    if (fieldIndex >= columnCount)
                     {
-                        j_ = 0;
+                        fieldIndex = 0;
                     }
                 }
-                i_++;
-                if (i_ >= records.Count)
+                recordIndex++;
+                if (recordIndex >= records.Count)
                 {
-                    i_ = 0;
+                    recordIndex = 0;
                 }
             }
         }
