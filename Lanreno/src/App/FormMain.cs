@@ -715,9 +715,6 @@ namespace Lanreno.App
             {
                 return;
             }
-            // Sorting and filtering can make the grid index differ from the table index, so the
-            // row is taken from DataBoundItem. After filtering, e.RowIndex has been seen one past
-            // the last valid index, which is why the bounds check above is kept.
             DataSet.DataTableMainRow row = (DataSet.DataTableMainRow)((DataRowView)this.dataGridViewMain.Rows[e.RowIndex].DataBoundItem).Row;
             if (row == null)
             {
