@@ -72,8 +72,7 @@ namespace Lanreno.Core
             }
             foreach (string resxFile in Directory.GetFiles(resourceDir, string.Format("{0}.*.resx", resource)))
             {
-                string curResFile = Path.GetFileName(resxFile);
-                Match curMatch = s_localResourceFileRegex.Match(curResFile);
+                Match curMatch = s_localResourceFileRegex.Match(Path.GetFileName(resxFile));
                 if (curMatch.Success && string.Equals(curMatch.Groups[1].Value, resource, System.StringComparison.OrdinalIgnoreCase))
                 {
                     XmlDocument xmlDocument = new XmlDocument();
